@@ -1,0 +1,88 @@
+using System;
+using System.Windows.Forms;
+using System.Net.Sockets;
+using System.Net;
+using System.Threading;
+using System.Text;
+
+namespace WebIO_TM
+{
+    class CUDPServer
+    {
+        private Thread m_tUdpThread;
+        private Socket soUdp;
+
+        private Form1.CallBack cbUDPRecv;
+        private Int32 m_iPort = 4041; // normal listen port UDP ethernet
+
+        public CUDPServer(Form1.CallBack oCallback)
+        {
+            //delegate callback
+            cbUDPRecv = new Form1.CallBack(oCallback);
+        }
+
+        private void UDPReceive (String s, Byte[] baRawData)
+        {
+           cbUDPRecv(s, baRawData);
+        }
+
+        public void UDPServerStart(Int32 iPort)
+        {
+            m_iPort = iPort;
+            m_tUdpThread = new Thread(new ThreadStart(UDPServer));
+            m_tUdpThread.Start();
+        }
+
+        public void UDPServerStop()
+        {
+                soUdp.Close();
+                m_tUdpThread.Abort();
+        }
+
+        private void UDPServer()
+        {
+            try
+            {
+	          soUdp = new Socket(AddressFamily.InterNetwork,
+				SocketType.Dgram, ProtocolType.Udp);
+
+	          IPHostEntry host = null;
+	          try
+	          {
+		      host = Dns.GetHostByName(Dns.GetHostName()); // -- deprec
+	          } catch 
+		          (System.Exception)
+	          {
+		    System.Console.WriteLine("CUDPServer: Error: Local Host not found");
+		    return;
+	          } // try
+
+                IPEndPoint ipLocalEndPoint = new IPEndPoint(host.AddressList[0], m_iPort);
+
+	          soUdp.Bind(ipLocalEndPoint);
+
+	          while(true){
+                     Byte[] recvBytes = new Byte[256];
+                     EndPoint tmpRemoteEP = new IPEndPoint(host.AddressList[0], m_iPort);
+
+                     soUdp.ReceiveFrom(recvBytes, ref tmpRemoteEP);
+                     Console.WriteLine("Remote IP: " + tmpRemoteEP);
+
+                     String sMsg = System.Text.Encoding.ASCII.GetString(recvBytes);
+		    Console.WriteLine("CUDPServer: Connected");
+	            Console.WriteLine(sMsg);
+
+                    UDPReceive(tmpRemoteEP.ToString()+" ", recvBytes);
+	        } // while
+
+            } // try
+            catch(SocketException e) {
+                Console.WriteLine("CUDPServer: A Socket Exception has occurred!" + e.ToString());
+            }
+            catch {
+                Console.WriteLine("CUDPServer: unknown error");
+            }
+        } // UDPServer
+
+    } // UDPServer
+}

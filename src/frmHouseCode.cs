@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+
+namespace WebIO_TM
+{
+    public partial class frmHouseCode : Form
+    {
+        /// <summary>
+        /// Empty until a choice is handled; read by the caller after closing.
+        /// </summary>
+        public string sH = "";
+
+        public frmHouseCode()
+        {
+            InitializeComponent();
+        }
+
+        private void sendHUC(string s)
+        {
+
+        }
+        
+        /// <summary>
+        /// Fires for both cleared and newly checked buttons, so test which is checked.
+        /// </summary>
+        private void radioHouseA_CheckedChanged(object sender, EventArgs e)
+        {
+            if (radioHouseA.Checked)
+                sH = "A";
+            else if (radioHouseB.Checked)
+                sH = "B";
+            else if (radioHouseC.Checked)
+                sH = "C";
+            sendHUC(sH);
+        }
+
+        private void cmdOK_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
