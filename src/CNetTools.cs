@@ -140,6 +140,7 @@ namespace WebIO_TM
                         WebRequest.Create(sURL).GetResponse().GetResponseStream(),
                         System.Text.Encoding.UTF8);
             sResponse = sr.ReadToEnd();
+            sr.Close(); // frees the connection for the next request to the module
 
         } //try
             catch (WebException e) {
@@ -156,6 +157,29 @@ namespace WebIO_TM
         return true; // response is ready
     } // HTTPRequest
 
+
+     // --------------------
+     // FindWebIO() : searches the addresses 1..254 of a subnet
+     // INPUT: sSubnet = first three parts of the address, as "nnn.nnn.nnn."
+     // RETURN: the addresses that answer a ping and whose index.htm carries the WebIO version marker
+     // --------------------
+      public String[] FindWebIO(String sSubnet)
+      {
+          m_iReturnPtr = 0;
+          for (Int32 i = 1; i < 255; i++)
+          {
+              String sIPaddr = sSubnet + i.ToString();
+              if (PingAddress(sIPaddr) && TCPHttpCall(sIPaddr, "index.htm").IndexOf("W7V=") > 0)
+              {
+                  m_sReturnIPaddrs[m_iReturnPtr++] = sIPaddr;
+              }
+          }
+          PrintReturnIPList();
+
+          String[] saFound = new String[m_iReturnPtr];
+          Array.Copy(m_sReturnIPaddrs, saFound, m_iReturnPtr);
+          return saFound;
+      } // FindWebIO
 
         private void PrintReturnIPList()
     {

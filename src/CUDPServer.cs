@@ -36,6 +36,7 @@ namespace WebIO_TM
         public void UDPServerStop()
         {
                 soUdp.Close();
+                m_tUdpThread.Join(1000); // the closed socket ends the listener; aborting it as well while it unwinds crashes Mono
                 m_tUdpThread.Abort();
         }
 

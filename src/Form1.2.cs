@@ -93,8 +93,8 @@ namespace WebIO_TM {
 
       for (i = 0; i < dataGridViewNotify.RowCount; i++)
       {
-        CSensors.m_oaSensors[i+1].iAlertLowValue = StrToInt(dataGridViewNotify.Rows[i].Cells[3].FormattedValue.ToString());
-        CSensors.m_oaSensors[i+1].iAlertHighValue = StrToInt(dataGridViewNotify.Rows[i].Cells[4].FormattedValue.ToString());
+        CSensors.m_oaSensors[i+1].iAlertLowValue = string2int(dataGridViewNotify.Rows[i].Cells[3].FormattedValue.ToString());
+        CSensors.m_oaSensors[i+1].iAlertHighValue = string2int(dataGridViewNotify.Rows[i].Cells[4].FormattedValue.ToString());
       }
     }
     
@@ -588,8 +588,8 @@ namespace WebIO_TM {
         }
   
         Log("cmdSendRFLabels:", "URL=" + sURL, 3);
-        // The user sees the same message either way; only the level-3 log shows the response or
-        // the error.
+        // The message tells whether the request went through; only the level-3 log shows the
+        // response or the error.
         if (m_cNet.HTTPRequest(sURL) == true)
         {
           sBody = m_cNet.sResponse;
@@ -598,7 +598,7 @@ namespace WebIO_TM {
         else
         {
           sBody = m_cNet.sError;
-          MessageBox.Show("Exp Labels Sent");
+          MessageBox.Show("Exp Labels Send Failed");
         }
         Log("cmdSendExpLabels:", "HTTP RSP=" + sBody, 3);
 
@@ -620,8 +620,161 @@ namespace WebIO_TM {
       return ret;
     }
 
+    /// <summary>
+    /// Saves the UDP settings with the others, then sends them to the module in one request.
+    /// </summary>
     private void cmdSetupUDP_Click(object sender, EventArgs e)
     {
+      CNetTools m_cNet = new CNetTools();
+
+      SaveAppConfig();
+      if (PreConnectToWebIO())
+      {
+        string sURL = "HTTP://" + g_sWebIOIPaddr + "/udp.spi?udpip=" + txtUDPIP.Text +
+            "&udpport=" + txtUDPPort.Text + "&udpmac=" + txtUDPMAC.Text;
+        Log("cmdSetupUDP:", "URL=" + sURL, 3);
+        if (m_cNet.HTTPRequest(sURL) == true)
+        {
+          MessageBox.Show("UDP Setup Sent");
+        }
+        else
+        {
+          MessageBox.Show("UDP Setup Send Failed");
+        }
+        Log("cmdSetupUDP:", "HTTP RSP=" + m_cNet.sResponse + m_cNet.sError, 3);
+      }
+    }
+
+    /// <summary>
+    /// True when the module's address has been validated; else asks the user to do that first.
+    /// </summary>
+    private bool PreConnectToWebIO()
+    {
+      if (g_bWebIOIPVerified && g_sWebIOIPaddr.Length > 0)
+      {
+        return true;
+      }
+      MessageBox.Show("Connect to the WebIO, validate and save it first");
+      return false;
+    }
+
+    /// <summary>
+    /// Takes the grid's order, IDs and names into the sensors. A row typed into the new row
+    /// becomes a sensor; the others keep their settings through the slot in their Tag.
+    /// </summary>
+    private void cmdSaveSensorConfList_Click(object sender, EventArgs e)
+    {
+      CSensors.structSensor[] oaSensors = new CSensors.structSensor[CSensors.MAX_SENSORS + 1];
+      int i = 0;
+
+      foreach (DataGridViewRow oRow in dataGridView1.Rows)
+      {
+        if (oRow.IsNewRow)
+          continue;
+        i++;
+        if (oRow.Tag != null)
+          oaSensors[i] = CSensors.m_oaSensors[(int)oRow.Tag];
+        oaSensors[i].sID = Convert.ToString(oRow.Cells[1].Value);
+        oaSensors[i].iID = string2int(oaSensors[i].sID);
+        oaSensors[i].sName = Convert.ToString(oRow.Cells[2].Value);
+      }
+      CSensors.m_oaSensors = oaSensors;
+      SaveReloadSensorStruct();
+    }
+
+    /// <summary>
+    /// Fills the automation panel from the entered row's sensor, as the notify panel does.
+    /// </summary>
+    private void dataGridView2_CellEnter(object sender, DataGridViewCellEventArgs e)
+    {
+      int i = e.RowIndex + 1;
+
+      lbSensorName.Text = CSensors.m_oaSensors[i].sName;
+      checkBoxAEnableLow.Checked = CSensors.m_oaSensors[i].bAutoLowEnable;
+      checkBoxAEnableRange.Checked = CSensors.m_oaSensors[i].bAutoRangeEnable;
+      checkBoxAEnableHigh.Checked = CSensors.m_oaSensors[i].bAutoHighEnable;
+      RefreshAutoLists(i);
+    }
+
+    private void checkBoxAEnableLow_CheckedChanged(object sender, EventArgs e)
+    {
+      CSensors.m_oaSensors[dataGridView2.CurrentCellAddress.Y + 1].bAutoLowEnable = checkBoxAEnableLow.Checked;
+    }
+
+    private void checkBoxAEnableRange_CheckedChanged(object sender, EventArgs e)
+    {
+      CSensors.m_oaSensors[dataGridView2.CurrentCellAddress.Y + 1].bAutoRangeEnable = checkBoxAEnableRange.Checked;
+    }
+
+    private void checkBoxAEnableHigh_CheckedChanged(object sender, EventArgs e)
+    {
+      CSensors.m_oaSensors[dataGridView2.CurrentCellAddress.Y + 1].bAutoHighEnable = checkBoxAEnableHigh.Checked;
+    }
+
+    private void RefreshAutoLists(int i)
+    {
+      RefreshAutoList(listViewAutoLow, CSensors.m_oaSensors[i].iID, 1);
+      RefreshAutoList(listViewAutoRange, CSensors.m_oaSensors[i].iID, 2);
+      RefreshAutoList(listViewAutoHigh, CSensors.m_oaSensors[i].iID, 3);
+    }
+
+    private void RefreshAutoList(ListView oList, int iID, int iTrigger123)
+    {
+      oList.Items.Clear();
+      CSensors.RefreshAutoEditList(iID, iTrigger123);
+      for (int k = 0; k <= CSensors.GetLastAutoEditIndex(); k++)
+      {
+        ListViewItem oItem = oList.Items.Add(CSensors.m_oaAutoEdit[k].iOrder.ToString());
+        oItem.SubItems.Add(CSensors.m_oaAutoEdit[k].sHUC + " " + CSensors.m_oaAutoEdit[k].sCmdName);
+        oItem.SubItems.Add(CSensors.m_oaAutoEdit[k].sMemo);
+      }
+    }
+
+    private void cmdEditLowList_Click(object sender, EventArgs e)
+    {
+      EditAutoList(1);
+    }
+
+    private void cmdEditRangeList_Click(object sender, EventArgs e)
+    {
+      EditAutoList(2);
+    }
+
+    private void cmdEditHighList_Click(object sender, EventArgs e)
+    {
+      EditAutoList(3);
+    }
+
+    private void EditAutoList(int iTrigger123)
+    {
+      int iID = CSensors.m_oaSensors[dataGridView2.CurrentCellAddress.Y + 1].iID;
+
+      CSensors.RefreshAutoEditList(iID, iTrigger123);
+      frmAuto frm = new frmAuto(iID, iTrigger123, new CallBackFrmAutoReturn(FrmAutoReturn));
+      frm.Show();
+    }
+
+    /// <summary>
+    /// The editor has merged its rows into the table from APPEND_AUTOMATION_START on; saving and
+    /// loading back into an emptied table compacts it.
+    /// </summary>
+    private void FrmAutoReturn()
+    {
+      CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName);
+      CSensors.m_oaAuto = new CSensors.structSensorAutomation[CSensors.MAX_AUTOMATION + 1];
+      CSensors.LoadAutomation(CApp.m_sSensorsAutoFilePathName);
+      RefreshAutoLists(dataGridView2.CurrentCellAddress.Y + 1);
+    }
+
+    private void cmdAutoSave_Click(object sender, EventArgs e)
+    {
+      for (int i = 0; i < dataGridView2.RowCount; i++)
+      {
+        CSensors.m_oaSensors[i + 1].iAutoLowValue = string2int(dataGridView2.Rows[i].Cells[3].FormattedValue.ToString());
+        CSensors.m_oaSensors[i + 1].iAutoHighValue = string2int(dataGridView2.Rows[i].Cells[4].FormattedValue.ToString());
+      }
+      SaveReloadSensorStruct();
+      CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName);
     }
 
 

@@ -437,6 +437,7 @@ namespace WebIO_TM
                 }
                 txtWebIOversion.Text = sVersion;
                 g_sWebIOIPaddr = txtIP.Text;
+                g_iIPPort = i;
                 g_bWebIOIPVerified = true;
 
             }
@@ -744,7 +745,8 @@ namespace WebIO_TM
                     }
                     else if (sdata[0].Equals("AEP"))
                     {
-                        sSavedPwd = sdata[1];
+                        // The coded password may hold ',' or '=', so the whole rest of the line is taken.
+                        sSavedPwd = sLine.Substring(4);
                         // Only values starting with "@@@@" are passed to tdecrypt. Any other value
                         // is used as the password as it stands, so a password typed by hand into
                         // the file still loads.
@@ -971,5 +973,291 @@ namespace WebIO_TM
             }
         }
 
+        private void LoadSensorConf()
+        {
+            string sLine = String.Empty;
+            string[] sdata;
+            char[] charSeparators = new char[] { ',', '=' };
+            int i;
+
+            // The four channels ch0 to ch3 stand in slots 1 to 4, as SaveSensorsConf writes them.
+            for (i = 1; i <= 4; i++)
+            {
+                CSensors.m_oaSensors[i].sID = "ch" + (i - 1).ToString();
+                CSensors.m_oaSensors[i].sName = CSensors.m_oaSensors[i].sID;
+            }
+
+            try
+            {
+                StreamReader lf = File.OpenText(m_sFilepath + "\\" + m_sSensorsConfigFilename);
+                while ((sLine = lf.ReadLine()) != null)
+                {
+                    if (sLine.Length < 1)
+                        continue;
+                    if (sLine.Substring(0, 1).Equals("#"))
+                        continue;
+
+                    sdata = sLine.Split(charSeparators, 20);
+                    if (sdata.Length < 2)
+                        continue;
+
+                    if (sdata[0].StartsWith("ch") && sdata[0].EndsWith("min"))
+                    {
+                        i = string2int(sdata[0].Substring(2, 1)) + 1;
+                        CSensors.m_oaSensors[i].iAlertLowValue = string2int(sdata[1]);
+                    }
+                    else if (sdata[0].StartsWith("ch") && sdata[0].EndsWith("max"))
+                    {
+                        i = string2int(sdata[0].Substring(2, 1)) + 1;
+                        CSensors.m_oaSensors[i].iAlertHighValue = string2int(sdata[1]);
+                    }
+                    else if (sdata[0].Equals("emailsendto"))
+                    {
+                        g_sSendToEmailAddr = sdata[1].Trim();
+                        txtEmailSendTo.Text = g_sSendToEmailAddr;
+                    }
+                    else if (sdata[0].Equals("notifyonfailcount"))
+                    {
+                        g_iNotifyOnConnectFailThreshold = string2int(sdata[1]);
+                    }
+                }
+                lf.Close();
+            }
+            catch (FileNotFoundException oError)
+            {
+                Log("LoadSensorConf:", "Error: load sensors config failed for file: " + m_sSensorsConfigFilename + " ERROR: " + oError.Message, 1);
+            }
+            PopulateSensorNotifyList();
+        }
+
+        private void SaveReloadSensorStruct()
+        {
+            if (g_iConnectType == 1)
+            {
+                SaveSensorConfList();
+                LoadSensorConfList();
+                PopulateSensorConfList();
+                PopulateSensorNotifyList();
+            }
+            else if (g_iConnectType == 3)
+            {
+                SaveSensorsConf();
+                LoadSensorConf();
+            }
+        }
+
+        // One record a sensor, in slot order from slot 1; a record starts at its ID= line.
+        private void SaveSensorConfList()
+        {
+            try
+            {
+                StreamWriter sw = File.CreateText(m_sFilepath + "\\" + m_sSensorsConfigListFilename);
+
+                sw.WriteLine("confversion=1.00");
+                sw.WriteLine("<sensors>");
+                for (int i = 1; i <= CSensors.MAX_SENSORS && CSensors.m_oaSensors[i].sID != null; i++)
+                {
+                    sw.WriteLine("ID=" + CSensors.m_oaSensors[i].iID.ToString());
+                    sw.WriteLine("SID=" + CSensors.m_oaSensors[i].sID);
+                    sw.WriteLine("NAME=" + CSensors.m_oaSensors[i].sName);
+                    sw.WriteLine("ALOW=" + CSensors.m_oaSensors[i].iAlertLowValue.ToString());
+                    sw.WriteLine("AHIGH=" + CSensors.m_oaSensors[i].iAlertHighValue.ToString());
+                    sw.WriteLine("NOTIFY=" + CSensors.m_oaSensors[i].bNotifyEnabled.ToString());
+                    sw.WriteLine("STATEONLY=" + CSensors.m_oaSensors[i].bNotifyStateChangeOnly.ToString());
+                    sw.WriteLine("COUNT=" + CSensors.m_oaSensors[i].iCountBeforeAlert.ToString());
+                    sw.WriteLine("AUTOLOW=" + CSensors.m_oaSensors[i].iAutoLowValue.ToString());
+                    sw.WriteLine("AUTOHIGH=" + CSensors.m_oaSensors[i].iAutoHighValue.ToString());
+                    sw.WriteLine("AUTOLOWEN=" + CSensors.m_oaSensors[i].bAutoLowEnable.ToString());
+                    sw.WriteLine("AUTORANGEEN=" + CSensors.m_oaSensors[i].bAutoRangeEnable.ToString());
+                    sw.WriteLine("AUTOHIGHEN=" + CSensors.m_oaSensors[i].bAutoHighEnable.ToString());
+                }
+                sw.WriteLine("</sensors>");
+
+                sw.Close();
+                Log("SaveSensorConfList:", m_sSensorsConfigListFilename, 2);
+            }
+            catch (Exception oError)
+            {
+                Log("SaveSensorConfList:", "filename=" + m_sSensorsConfigListFilename + " error: " + oError.Message, 1);
+            }
+        }
+
+        private void LoadSensorConfList()
+        {
+            string sLine = String.Empty;
+            string[] sdata;
+            char[] charSeparators = new char[] { '=' };
+            int i = 0;
+
+            CSensors.m_oaSensors = new CSensors.structSensor[CSensors.MAX_SENSORS + 1];
+
+            try
+            {
+                StreamReader lf = File.OpenText(m_sFilepath + "\\" + m_sSensorsConfigListFilename);
+                while ((sLine = lf.ReadLine()) != null)
+                {
+                    if (sLine.Length < 1)
+                        continue;
+                    if (sLine.Substring(0, 1).Equals("#"))
+                        continue;
+
+                    sdata = sLine.Split(charSeparators, 2);
+                    if (sdata.Length < 2)
+                        continue;
+
+                    if (sdata[0].Equals("ID")) { i++; CSensors.m_oaSensors[i].iID = string2int(sdata[1]); }
+                    else if (sdata[0].Equals("SID")) { CSensors.m_oaSensors[i].sID = sdata[1]; }
+                    else if (sdata[0].Equals("NAME")) { CSensors.m_oaSensors[i].sName = sdata[1]; }
+                    else if (sdata[0].Equals("ALOW")) { CSensors.m_oaSensors[i].iAlertLowValue = string2int(sdata[1]); }
+                    else if (sdata[0].Equals("AHIGH")) { CSensors.m_oaSensors[i].iAlertHighValue = string2int(sdata[1]); }
+                    else if (sdata[0].Equals("NOTIFY")) { CSensors.m_oaSensors[i].bNotifyEnabled = sdata[1].Equals("true", StringComparison.OrdinalIgnoreCase); }
+                    else if (sdata[0].Equals("STATEONLY")) { CSensors.m_oaSensors[i].bNotifyStateChangeOnly = sdata[1].Equals("true", StringComparison.OrdinalIgnoreCase); }
+                    else if (sdata[0].Equals("COUNT")) { CSensors.m_oaSensors[i].iCountBeforeAlert = string2int(sdata[1]); }
+                    else if (sdata[0].Equals("AUTOLOW")) { CSensors.m_oaSensors[i].iAutoLowValue = string2int(sdata[1]); }
+                    else if (sdata[0].Equals("AUTOHIGH")) { CSensors.m_oaSensors[i].iAutoHighValue = string2int(sdata[1]); }
+                    else if (sdata[0].Equals("AUTOLOWEN")) { CSensors.m_oaSensors[i].bAutoLowEnable = sdata[1].Equals("true", StringComparison.OrdinalIgnoreCase); }
+                    else if (sdata[0].Equals("AUTORANGEEN")) { CSensors.m_oaSensors[i].bAutoRangeEnable = sdata[1].Equals("true", StringComparison.OrdinalIgnoreCase); }
+                    else if (sdata[0].Equals("AUTOHIGHEN")) { CSensors.m_oaSensors[i].bAutoHighEnable = sdata[1].Equals("true", StringComparison.OrdinalIgnoreCase); }
+                }
+                lf.Close();
+            }
+            catch (FileNotFoundException oError)
+            {
+                Log("LoadSensorConfList:", "Error: load sensor list failed for file: " + m_sSensorsConfigListFilename + " ERROR: " + oError.Message, 1);
+            }
+        }
+
+        private void PopulateSensorConfList()
+        {
+            dataGridView1.Rows.Clear();
+            dataGridView2.Rows.Clear();
+            for (int i = 1; i <= CSensors.MAX_SENSORS && CSensors.m_oaSensors[i].sID != null; i++)
+            {
+                // The row remembers its sensor's slot, so that a save after Up and Down keeps each
+                // sensor's other settings.
+                int n = dataGridView1.Rows.Add(i.ToString(), CSensors.m_oaSensors[i].sID, CSensors.m_oaSensors[i].sName);
+                dataGridView1.Rows[n].Tag = i;
+                dataGridView2.Rows.Add(i.ToString(), CSensors.m_oaSensors[i].sID, CSensors.m_oaSensors[i].sName,
+                    CSensors.m_oaSensors[i].iAutoLowValue, CSensors.m_oaSensors[i].iAutoHighValue);
+            }
+        }
+
+        private void PopulateSensorNotifyList()
+        {
+            dataGridViewNotify.Rows.Clear();
+            for (int i = 1; i <= CSensors.MAX_SENSORS && CSensors.m_oaSensors[i].sID != null; i++)
+            {
+                dataGridViewNotify.Rows.Add(i.ToString(), CSensors.m_oaSensors[i].sID, CSensors.m_oaSensors[i].sName,
+                    CSensors.m_oaSensors[i].iAlertLowValue, CSensors.m_oaSensors[i].iAlertHighValue);
+            }
+        }
+
+        private void LoadAutomation()
+        {
+            CApp.m_sSensorsAutoFilePathName = m_sFilepath + "\\" + m_sSensorsAutoFilename;
+            CSensors.LoadAutomation(CApp.m_sSensorsAutoFilePathName);
+        }
+
+        private void StartUDPServer()
+        {
+            m_oUDPServer = new CUDPServer(new CallBack(UDPServerCallBack));
+            m_oUDPServer.UDPServerStart(m_iUDPServerPort);
+            Log("StartUDPServer:", "listening on port " + m_iUDPServerPort.ToString(), 2);
+        }
+
+        /// <summary>
+        /// Runs on the listener's thread for each datagram. A reading reads "ID=<sensor iID>,TEMP=<Celsius>".
+        /// </summary>
+        private void UDPServerCallBack(string sFrom, byte[] baData)
+        {
+            string sMsg = System.Text.Encoding.ASCII.GetString(baData);
+            string sTemp = "";
+            int iID = 0;
+            double dC = 0.0;
+
+            if (sMsg.IndexOf('\0') >= 0)
+                sMsg = sMsg.Substring(0, sMsg.IndexOf('\0'));
+            DisplayEvent("udp", sFrom + sMsg);
+            Log("UDP:", sFrom + sMsg, 7);
+
+            string[] sdata = sMsg.Split(new char[] { ',', '=' }, 20);
+            for (int j = 0; j + 1 < sdata.Length; j += 2)
+            {
+                if (sdata[j].Trim().Equals("ID"))
+                    iID = string2int(sdata[j + 1].Trim());
+                else if (sdata[j].Trim().Equals("TEMP"))
+                    sTemp = sdata[j + 1];
+            }
+            if (sTemp.Trim().Length == 0 || !TempToDouble(sTemp, ref dC))
+                return;
+
+            for (int i = 1; i <= CSensors.MAX_SENSORS && CSensors.m_oaSensors[i].sID != null; i++)
+            {
+                if (CSensors.m_oaSensors[i].iID != iID)
+                    continue;
+
+                DateTime Time = System.DateTime.Now;
+                CSensors.m_oaSensors[i].dCTemperature = dC;
+                CSensors.m_oaSensors[i].dFTemperature = dC * 9.0 / 5.0 + 32.0;
+                CSensors.m_oaSensors[i].bReadingIsValid = true;
+                CSensors.m_oaSensors[i].sDT = Time.ToShortDateString() + " " + Time.ToLongTimeString();
+
+                ListViewItem oItem = new ListViewItem(new string[] { CSensors.m_oaSensors[i].sID, CSensors.m_oaSensors[i].sName,
+                    dC.ToString("0.0"), CSensors.m_oaSensors[i].dFTemperature.ToString("0.0"), CSensors.m_oaSensors[i].sDT });
+                oItem.Name = CSensors.m_oaSensors[i].sID;
+                int iRow = listViewSensorData.Items.IndexOfKey(oItem.Name);
+                if (iRow >= 0)
+                    listViewSensorData.Items[iRow] = oItem;
+                else
+                    listViewSensorData.Items.Add(oItem);
+
+                m_oSensorLog.Log(CSensors.m_oaSensors[i].sDT + "\t" + CSensors.m_oaSensors[i].sID + "\t" + CSensors.m_oaSensors[i].sName
+                    + "\t" + dC.ToString("0.0") + "\t" + CSensors.m_oaSensors[i].dFTemperature.ToString("0.0"));
+                lbSensorIDupdate.Text = CSensors.m_oaSensors[i].sID;
+                GraphUpdate(iID, dC);
+            }
+        }
+
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            m_oUDPServer.UDPServerStop();
+            notifyIconWebIO.Visible = false; // takes the icon and its balloon away before the process ends
+        }
+
+        private const string m_sRunKey = "Software\\Microsoft\\Windows\\CurrentVersion\\Run";
+
+        private void StartupState()
+        {
+            checkBoxStartupCurUser.Checked = IsStartupSet(Registry.CurrentUser);
+            checkBoxStartup.Checked = IsStartupSet(Registry.LocalMachine);
+        }
+
+        private bool IsStartupSet(RegistryKey oRoot)
+        {
+            RegistryKey oKey = oRoot.OpenSubKey(m_sRunKey);
+            if (oKey == null)
+                return false;
+            bool bSet = oKey.GetValue(m_sAppName) != null;
+            oKey.Close();
+            return bSet;
+        }
+
+        private void cmdStartup_Click(object sender, EventArgs e)
+        {
+            if (checkBoxStartupCurUser.Checked)
+                Registry.CurrentUser.CreateSubKey(m_sRunKey).SetValue(m_sAppName, Application.ExecutablePath);
+            if (checkBoxStartup.Checked)
+                Registry.LocalMachine.CreateSubKey(m_sRunKey).SetValue(m_sAppName, Application.ExecutablePath);
+            StartupState();
+        }
+
+        private void cmdStartupNot_Click(object sender, EventArgs e)
+        {
+            if (checkBoxStartupCurUser.Checked)
+                Registry.CurrentUser.CreateSubKey(m_sRunKey).DeleteValue(m_sAppName, false);
+            if (checkBoxStartup.Checked)
+                Registry.LocalMachine.CreateSubKey(m_sRunKey).DeleteValue(m_sAppName, false);
+            StartupState();
+        }
     }
 }

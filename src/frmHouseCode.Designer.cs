@@ -44,6 +44,7 @@ namespace WebIO_TM
             this.radioHouseA.TabStop = true;
             this.radioHouseA.Text = "A";
             this.radioHouseA.UseVisualStyleBackColor = true;
+            this.radioHouseA.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseB
             // 
@@ -79,6 +80,7 @@ namespace WebIO_TM
             this.radioHouseD.TabStop = true;
             this.radioHouseD.Text = "D";
             this.radioHouseD.UseVisualStyleBackColor = true;
+            this.radioHouseD.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseE
             // 
@@ -90,6 +92,7 @@ namespace WebIO_TM
             this.radioHouseE.TabStop = true;
             this.radioHouseE.Text = "E";
             this.radioHouseE.UseVisualStyleBackColor = true;
+            this.radioHouseE.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseF
             // 
@@ -101,6 +104,7 @@ namespace WebIO_TM
             this.radioHouseF.TabStop = true;
             this.radioHouseF.Text = "F";
             this.radioHouseF.UseVisualStyleBackColor = true;
+            this.radioHouseF.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseG
             // 
@@ -112,6 +116,7 @@ namespace WebIO_TM
             this.radioHouseG.TabStop = true;
             this.radioHouseG.Text = "G";
             this.radioHouseG.UseVisualStyleBackColor = true;
+            this.radioHouseG.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseH
             // 
@@ -123,6 +128,7 @@ namespace WebIO_TM
             this.radioHouseH.TabStop = true;
             this.radioHouseH.Text = "H";
             this.radioHouseH.UseVisualStyleBackColor = true;
+            this.radioHouseH.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseI
             // 
@@ -134,6 +140,7 @@ namespace WebIO_TM
             this.radioHouseI.TabStop = true;
             this.radioHouseI.Text = "I";
             this.radioHouseI.UseVisualStyleBackColor = true;
+            this.radioHouseI.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseJ
             // 
@@ -145,6 +152,7 @@ namespace WebIO_TM
             this.radioHouseJ.TabStop = true;
             this.radioHouseJ.Text = "J";
             this.radioHouseJ.UseVisualStyleBackColor = true;
+            this.radioHouseJ.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseK
             // 
@@ -156,6 +164,7 @@ namespace WebIO_TM
             this.radioHouseK.TabStop = true;
             this.radioHouseK.Text = "K";
             this.radioHouseK.UseVisualStyleBackColor = true;
+            this.radioHouseK.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseL
             // 
@@ -167,6 +176,7 @@ namespace WebIO_TM
             this.radioHouseL.TabStop = true;
             this.radioHouseL.Text = "L";
             this.radioHouseL.UseVisualStyleBackColor = true;
+            this.radioHouseL.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseM
             // 
@@ -178,6 +188,7 @@ namespace WebIO_TM
             this.radioHouseM.TabStop = true;
             this.radioHouseM.Text = "M";
             this.radioHouseM.UseVisualStyleBackColor = true;
+            this.radioHouseM.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseN
             // 
@@ -189,6 +200,7 @@ namespace WebIO_TM
             this.radioHouseN.TabStop = true;
             this.radioHouseN.Text = "N";
             this.radioHouseN.UseVisualStyleBackColor = true;
+            this.radioHouseN.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseO
             // 
@@ -200,6 +212,7 @@ namespace WebIO_TM
             this.radioHouseO.TabStop = true;
             this.radioHouseO.Text = "O";
             this.radioHouseO.UseVisualStyleBackColor = true;
+            this.radioHouseO.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // radioHouseP
             // 
@@ -211,6 +224,7 @@ namespace WebIO_TM
             this.radioHouseP.TabStop = true;
             this.radioHouseP.Text = "P";
             this.radioHouseP.UseVisualStyleBackColor = true;
+            this.radioHouseP.CheckedChanged += new System.EventHandler(this.radioHouseA_CheckedChanged);
             // 
             // cmdOK
             // 

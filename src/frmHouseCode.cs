@@ -25,12 +25,9 @@ namespace WebIO_TM
         /// </summary>
         private void radioHouseA_CheckedChanged(object sender, EventArgs e)
         {
-            if (radioHouseA.Checked)
-                sH = "A";
-            else if (radioHouseB.Checked)
-                sH = "B";
-            else if (radioHouseC.Checked)
-                sH = "C";
+            RadioButton oRadio = (RadioButton)sender;
+            if (oRadio.Checked)
+                sH = oRadio.Text;
             sendHUC(sH);
         }
 
