@@ -90,7 +90,8 @@ namespace WebIO_TM
             g.DrawRectangle(Pens.Black, rc);
             for (Int32 i = 0; i < 4; i++)
             {
-                g.DrawString(m_oaGraph[i].SensorName, Font, new SolidBrush(m_caColor[i]), rc.Left + 130 * i, 8);
+                using (Brush oBrush = new SolidBrush(m_caColor[i]))
+                    g.DrawString(m_oaGraph[i].SensorName, Font, oBrush, rc.Left + 130 * i, 8);
                 for (Int32 j = 0; j < m_iPoints && m_oaGraph[i].SensorEnabled; j++)
                 {
                     if (m_oaGraph[i].DataReading[j])
@@ -123,10 +124,13 @@ namespace WebIO_TM
                             (Single)(rc.Bottom - rc.Height * (ToUnit(m_oaGraph[i].Temperature[j]) - dMin) / (dMax - dMin))));
                     }
                 }
-                if (lPoints.Count > 1)
-                    g.DrawLines(new Pen(m_caColor[i], 2), lPoints.ToArray());
-                else if (lPoints.Count == 1)
-                    g.FillRectangle(new SolidBrush(m_caColor[i]), lPoints[0].X - 2, lPoints[0].Y - 2, 4, 4);
+                using (Pen oPen = new Pen(m_caColor[i], 2))
+                {
+                    if (lPoints.Count > 1)
+                        g.DrawLines(oPen, lPoints.ToArray());
+                    else if (lPoints.Count == 1)
+                        g.DrawRectangle(oPen, lPoints[0].X - 1, lPoints[0].Y - 1, 2, 2);
+                }
             }
         }
 
