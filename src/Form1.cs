@@ -1166,10 +1166,15 @@ namespace WebIO_TM
         }
 
         /// <summary>
-        /// Runs on the listener's thread for each datagram. A reading reads "ID=<sensor iID>,TEMP=<Celsius>".
+        /// Called on the listener's thread for each datagram, and run on the form's thread. A reading reads "ID=<sensor iID>,TEMP=<Celsius>".
         /// </summary>
         private void UDPServerCallBack(string sFrom, byte[] baData)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new CallBack(UDPServerCallBack), sFrom, baData);
+                return;
+            }
             string sMsg = System.Text.Encoding.ASCII.GetString(baData);
             string sTemp = "";
             int iID = 0;

@@ -17,6 +17,9 @@ namespace WebIO_TM.Tests
             {
                 using (Proc oStub = Proc.WebIO("--ip 127.0.0.8 --port 8090 --ids 1,2,99 --interval 0.2"))
                 {
+                    int iEvents = App.Rows(f, "listViewEvents").Count;
+                    Thread.Sleep(1000); // readings arrive, but only the form's thread shows them
+                    Assert.Equal(iEvents, App.Rows(f, "listViewEvents").Count);
                     Assert.True(App.WaitFor(() => App.Rows(f, "listViewSensorData").Count == 2
                         && App.Rows(f, "listViewEvents").Exists(s => s.Contains("ID=99,TEMP="))));
                 }
