@@ -81,6 +81,7 @@ namespace WebIO_TM
       public String TCPHttpCall(String sIPAddr,String sPage)
       {
 	      String sReturnStr = "";
+	      TcpClient tcpcli = new TcpClient();
 
 	      try
 	      {
@@ -89,7 +90,6 @@ namespace WebIO_TM
 	          String sHeaderStr = "GET /"+sPage+" HTTP/1.1\r\n";
               String sReq = "Host: " + sIPAddr + "\r\n\r\n";
         
-	          TcpClient tcpcli = new TcpClient();
               tcpcli.ReceiveTimeout = 200;
 
           	  Console.WriteLine("Connecting.....");
@@ -115,14 +115,14 @@ namespace WebIO_TM
 
               Byte[] bb = new Byte[500]; // large arrays cause timing delays
 
-              stm.Read(bb, 0, 500);
+              Int32 iRead = stm.Read(bb, 0, 500);
 
               tcpcli.Close();
 
-              sReturnStr = System.Text.Encoding.UTF8.GetString(bb, 0, 500);        
+              sReturnStr = System.Text.Encoding.UTF8.GetString(bb, 0, iRead);        
 
 	      }
-	      catch (System.Exception e) { Console.WriteLine("TCPHTTPCall Error: " + e.StackTrace); }
+	      catch (System.Exception e) { tcpcli.Close(); Console.WriteLine("TCPHTTPCall Error: " + e.StackTrace); }
 
 	      return sReturnStr;
 

@@ -66,35 +66,36 @@ namespace WebIO_TM
         public static structSensorAutomation[] m_oaAutoRun = new structSensorAutomation[MAX_AUTOMATION + 1];
         public static structSensorAutomation[] m_oaAutoEdit = new structSensorAutomation[MAX_AUTOMATION + 1];
 
-        public static void SaveAutomation(String sFilepathName)
+        public static Boolean SaveAutomation(String sFilepathName)
         {
             Int32 i = 0;
             Int32 n = MAX_AUTOMATION;
             try
             {
-                TextWriter tw = File.CreateText(sFilepathName);
-                
-                tw.WriteLine("confversion=1.01");
-                tw.WriteLine("<auto>");
-                for (; i <= n; i++)
+                using (TextWriter tw = File.CreateText(sFilepathName))
                 {
-                    if (m_oaAuto[i].iOrder != 0)
+                    tw.WriteLine("confversion=1.01");
+                    tw.WriteLine("<auto>");
+                    for (; i <= n; i++)
                     {
-                        tw.WriteLine("ID=" + m_oaAuto[i].iID.ToString());
-                        tw.WriteLine("TRIG123=" + m_oaAuto[i].iTriggerAt1Low2Range3High.ToString());
-                        tw.WriteLine("ORDER=" + m_oaAuto[i].iOrder.ToString());
-                        tw.WriteLine("H=" + m_oaAuto[i].sHouse);
-                        tw.WriteLine("U=" + m_oaAuto[i].sUnit);
-                        tw.WriteLine("C=" + m_oaAuto[i].sCommand);
-                        tw.WriteLine("CN=" + m_oaAuto[i].sCmdName);
-                        tw.WriteLine("HUC=" + m_oaAuto[i].sHUC);
-                        tw.WriteLine("MEMO=" + m_oaAuto[i].sMemo);
+                        if (m_oaAuto[i].iOrder != 0)
+                        {
+                            tw.WriteLine("ID=" + m_oaAuto[i].iID.ToString());
+                            tw.WriteLine("TRIG123=" + m_oaAuto[i].iTriggerAt1Low2Range3High.ToString());
+                            tw.WriteLine("ORDER=" + m_oaAuto[i].iOrder.ToString());
+                            tw.WriteLine("H=" + m_oaAuto[i].sHouse);
+                            tw.WriteLine("U=" + m_oaAuto[i].sUnit);
+                            tw.WriteLine("C=" + m_oaAuto[i].sCommand);
+                            tw.WriteLine("CN=" + m_oaAuto[i].sCmdName);
+                            tw.WriteLine("HUC=" + m_oaAuto[i].sHUC);
+                            tw.WriteLine("MEMO=" + m_oaAuto[i].sMemo);
+                        }
                     }
+                    tw.WriteLine("</auto>");
                 }
-                tw.WriteLine("</auto>");
-                tw.Close();
             }
-            catch (Exception){}
+            catch (Exception) { return false; } // not saved: the caller tells the user
+            return true;
         } //SaveAutomation
 
         public static void LoadAutomation(String sFilepathName)
@@ -117,7 +118,7 @@ namespace WebIO_TM
                     if (line.Length < 1) { continue; } //empty line so eg
                     // Get rid of commented lines
                     if (line.Substring(0, 1).Equals("#")) { continue; }
-                    s = line.Split(sep, 20);
+                    s = line.Split(sep, 2); // a value, a memo above all, may hold ',' or '='
 
                     if (s.Length == 0) { continue; }
 
@@ -165,9 +166,9 @@ namespace WebIO_TM
             Int32 k = 0;
             InitAutoEditList();
 
-            for (; m_oaAuto[j].iID > 0 && j <= MAX_AUTOMATION; j++)
+            for (; j <= MAX_AUTOMATION; j++) // a removed record leaves a gap; the records after it still count
             {
-                if (m_oaAuto[j].iID == iID && 
+                if (m_oaAuto[j].iID > 0 && m_oaAuto[j].iID == iID && 
                     m_oaAuto[j].iTriggerAt1Low2Range3High == iTrigger123)
                 {
                     m_oaAutoEdit[k].iID = m_oaAuto[j].iID;
@@ -200,19 +201,12 @@ namespace WebIO_TM
         public static Boolean AutoEdit2Auto_Merge(Int32 iID, Int32 iTrigger123)
         {
             Int32 i=0;
-            Int32 iOffset = APPEND_AUTOMATION_START; // automaton struct
-
-            for (int q = APPEND_AUTOMATION_START; q < MAX_AUTOMATION; q++)
-            {
-                m_oaAuto[q].iID = 0;
-                m_oaAuto[q].iOrder = 0;
-                m_oaAuto[q].iTriggerAt1Low2Range3High = 0;
-
-            }
+            Int32 iOffset = 0; // automaton struct: each record goes into the next free slot, so that no other record is overwritten
 
             RemoveRecordsOfIDTrigFromAutoStruct(iID, iTrigger123);
             for (; m_oaAutoEdit[i].iID > 0 && i < MAX_AUTOMATION; i++)
             {
+                while (m_oaAuto[i + iOffset].iID > 0) { iOffset++; }
                 m_oaAuto[i + iOffset].iID = iID;
                 m_oaAuto[i + iOffset].iTriggerAt1Low2Range3High = iTrigger123;
                 m_oaAuto[i + iOffset].iOrder = i + 1;

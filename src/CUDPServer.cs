@@ -29,6 +29,9 @@ namespace WebIO_TM
         public void UDPServerStart(Int32 iPort)
         {
             m_iPort = iPort;
+            // made here, not on the listener's thread, so that a stop right after the start finds it
+            soUdp = new Socket(AddressFamily.InterNetwork,
+                SocketType.Dgram, ProtocolType.Udp);
             m_tUdpThread = new Thread(new ThreadStart(UDPServer));
             m_tUdpThread.Start();
         }
@@ -44,9 +47,6 @@ namespace WebIO_TM
         {
             try
             {
-	          soUdp = new Socket(AddressFamily.InterNetwork,
-				SocketType.Dgram, ProtocolType.Udp);
-
 	          IPHostEntry host = null;
 	          try
 	          {
@@ -63,10 +63,13 @@ namespace WebIO_TM
 	          soUdp.Bind(ipLocalEndPoint);
 
 	          while(true){
+                  try
+                  {
                      Byte[] recvBytes = new Byte[256];
                      EndPoint tmpRemoteEP = new IPEndPoint(host.AddressList[0], m_iPort);
 
-                     soUdp.ReceiveFrom(recvBytes, ref tmpRemoteEP);
+                     Int32 iLen = soUdp.ReceiveFrom(recvBytes, ref tmpRemoteEP);
+                     Array.Resize(ref recvBytes, iLen); // the datagram alone, without the rest of the buffer
                      Console.WriteLine("Remote IP: " + tmpRemoteEP);
 
                      String sMsg = System.Text.Encoding.ASCII.GetString(recvBytes);
@@ -74,6 +77,11 @@ namespace WebIO_TM
 	            Console.WriteLine(sMsg);
 
                     UDPReceive(tmpRemoteEP.ToString()+" ", recvBytes);
+                  }
+                  catch (SocketException e) // one bad datagram does not end the listener; the closed socket does, on the next receive
+                  {
+                      Console.WriteLine("CUDPServer: A Socket Exception has occurred!" + e.ToString());
+                  }
 	        } // while
 
             } // try

@@ -11,15 +11,15 @@ namespace WebIO_TM {
 
     /// <summary>
     /// Writes the 1-based position of the entered row into column 0. The Up/Down buttons swap these
-    /// numbers and then sort on this column.
+    /// numbers and then sort on this column; they are numbers, not text, so that 10 sorts after 9.
     /// </summary>
     private void dataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
     {
-      int p = dataGridView1.CurrentCellAddress.Y;
+      int p = e.RowIndex; // the current cell is still the one left
       int p2 = p+1;
       try
       {
-        dataGridView1.Rows[p].Cells[0].Value = p2.ToString();
+        dataGridView1.Rows[p].Cells[0].Value = p2;
         dataGridView1.Refresh();
       }
       catch { }
@@ -37,8 +37,8 @@ namespace WebIO_TM {
 
       try
       {
-        dataGridView1.Rows[p - 1].Cells[0].Value = p2.ToString();
-        dataGridView1.Rows[p].Cells[0].Value = p.ToString();
+        dataGridView1.Rows[p - 1].Cells[0].Value = p2;
+        dataGridView1.Rows[p].Cells[0].Value = p;
 
         DataGridViewColumn column = dataGridView1.Columns[0];
         dataGridView1.Sort(column, ListSortDirection.Ascending);
@@ -62,8 +62,8 @@ namespace WebIO_TM {
       {
         try
         {
-          dataGridView1.Rows[p4].Cells[0].Value = p2.ToString();
-          dataGridView1.Rows[p].Cells[0].Value = p3.ToString();
+          dataGridView1.Rows[p4].Cells[0].Value = p2;
+          dataGridView1.Rows[p].Cells[0].Value = p3;
 
           DataGridViewColumn column = dataGridView1.Columns[0];
           dataGridView1.Sort(column, ListSortDirection.Ascending);
@@ -114,8 +114,8 @@ namespace WebIO_TM {
       checkBoxNotifySensorEnable.Checked = CSensors.m_oaSensors[i].bNotifyEnabled;
       checkBoxNotifyStateChange.Checked = CSensors.m_oaSensors[i].bNotifyStateChangeOnly;
 
-      // The checkbox shows any count above 1 as checked. Its handler only ever stores 1 or 2, so
-      // toggling it turns a larger count into 2.
+      // The checkbox shows any count above 1 as checked. Its handler stores 1 when unchecked and
+      // keeps a count of 2 or more when checked, so entering a row does not change its count.
       if (CSensors.m_oaSensors[i].iCountBeforeAlert > 1)
         checkBoxNotifyCount2.Checked = true;
       else
@@ -145,7 +145,7 @@ namespace WebIO_TM {
       int i = dataGridViewNotify.CurrentCellAddress.Y;
       i++;
       if (checkBoxNotifyCount2.Checked)
-        CSensors.m_oaSensors[i].iCountBeforeAlert = 2;
+        CSensors.m_oaSensors[i].iCountBeforeAlert = Math.Max(CSensors.m_oaSensors[i].iCountBeforeAlert, 2);
       else
         CSensors.m_oaSensors[i].iCountBeforeAlert = 1;
     }
@@ -166,8 +166,10 @@ namespace WebIO_TM {
       sSubject = "WebIO Temperature Monitor Test";
       sBody = "WebIO Temperature Monitor Test Email\n";
       sBody = sBody + "sent at: " + sDateTime + "\n";
-      SendEmail(sTo, sSubject, sBody);
-      MessageBox.Show("Test Email Sent");
+      if (SendEmail(sTo, sSubject, sBody))
+        MessageBox.Show("Test Email Sent");
+      else
+        MessageBox.Show("Test Email Not Sent");
     }
 
     /// <summary>
@@ -555,14 +557,15 @@ namespace WebIO_TM {
       // Nothing is sent when PreConnectToWebIO returns false.
       if (PreConnectToWebIO())
       {     
+        // The labels are escaped, so that a space, '&' or '=' stays inside its label.
         // checkBoxV4 selects the parameter names: l1 to l8 and lbevent, or label01 to label08 and
         // labelevent. The house and unit names are the same in both forms.
         if (checkBoxV4.Checked)
         {
-          sURL = "label.spi?l1=" + txtExpR1Label.Text + "&l2=" + txtExpR2Label.Text + "&l3=" +
-              txtExpR3Label.Text + "&l4=" + txtExpR4Label.Text +
-              "&l5=" + txtExpIn1Label.Text + "&l6=" + txtExpIn2Label.Text +
-              "&l7=" + txtExpIn3Label.Text + "&l8=" + txtExpIn4Label.Text +
+          sURL = "label.spi?l1=" + Uri.EscapeDataString(txtExpR1Label.Text) + "&l2=" + Uri.EscapeDataString(txtExpR2Label.Text) + "&l3=" +
+              Uri.EscapeDataString(txtExpR3Label.Text) + "&l4=" + Uri.EscapeDataString(txtExpR4Label.Text) +
+              "&l5=" + Uri.EscapeDataString(txtExpIn1Label.Text) + "&l6=" + Uri.EscapeDataString(txtExpIn2Label.Text) +
+              "&l7=" + Uri.EscapeDataString(txtExpIn3Label.Text) + "&l8=" + Uri.EscapeDataString(txtExpIn4Label.Text) +
               "&lbevent=3" +
               "&h01=" + comboIn1House.SelectedItem + "&u01=" + comboIn1Unit.SelectedItem +
               "&h02=" + comboIn2House.SelectedItem + "&u02=" + comboIn2Unit.SelectedItem +
@@ -573,10 +576,10 @@ namespace WebIO_TM {
         }
         else
         {
-          sURL = "label.spi?label01=" + txtExpR1Label.Text + "&label02=" + txtExpR2Label.Text + "&label03=" +
-              txtExpR3Label.Text + "&label04=" + txtExpR4Label.Text +
-              "&label05=" + txtExpIn1Label.Text + "&label06=" + txtExpIn2Label.Text +
-              "&label07=" + txtExpIn3Label.Text + "&label08=" + txtExpIn4Label.Text +
+          sURL = "label.spi?label01=" + Uri.EscapeDataString(txtExpR1Label.Text) + "&label02=" + Uri.EscapeDataString(txtExpR2Label.Text) + "&label03=" +
+              Uri.EscapeDataString(txtExpR3Label.Text) + "&label04=" + Uri.EscapeDataString(txtExpR4Label.Text) +
+              "&label05=" + Uri.EscapeDataString(txtExpIn1Label.Text) + "&label06=" + Uri.EscapeDataString(txtExpIn2Label.Text) +
+              "&label07=" + Uri.EscapeDataString(txtExpIn3Label.Text) + "&label08=" + Uri.EscapeDataString(txtExpIn4Label.Text) +
               "&labelevent=3" +
               "&h01=" + comboIn1House.SelectedItem + "&u01=" + comboIn1Unit.SelectedItem +
               "&h02=" + comboIn2House.SelectedItem + "&u02=" + comboIn2Unit.SelectedItem +
@@ -755,14 +758,18 @@ namespace WebIO_TM {
     }
 
     /// <summary>
-    /// The editor has merged its rows into the table from APPEND_AUTOMATION_START on; saving and
-    /// loading back into an emptied table compacts it.
+    /// The editor has merged its rows into the free slots of the table; saving and loading back
+    /// into an emptied table compacts it. A failed save keeps the table as it is, edits included.
     /// </summary>
     private void FrmAutoReturn()
     {
-      CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName);
-      CSensors.m_oaAuto = new CSensors.structSensorAutomation[CSensors.MAX_AUTOMATION + 1];
-      CSensors.LoadAutomation(CApp.m_sSensorsAutoFilePathName);
+      if (CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName))
+      {
+        CSensors.m_oaAuto = new CSensors.structSensorAutomation[CSensors.MAX_AUTOMATION + 1];
+        CSensors.LoadAutomation(CApp.m_sSensorsAutoFilePathName);
+      }
+      else
+        MessageBox.Show("Error saving Automation to file: " + CApp.m_sSensorsAutoFilePathName);
       RefreshAutoLists(dataGridView2.CurrentCellAddress.Y + 1);
     }
 
@@ -774,7 +781,8 @@ namespace WebIO_TM {
         CSensors.m_oaSensors[i + 1].iAutoHighValue = string2int(dataGridView2.Rows[i].Cells[4].FormattedValue.ToString());
       }
       SaveReloadSensorStruct();
-      CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName);
+      if (!CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName))
+        MessageBox.Show("Error saving Automation to file: " + CApp.m_sSensorsAutoFilePathName);
     }
 
 

@@ -375,6 +375,7 @@ namespace WebIO_TM
 
 
             int i = 0;
+            TcpClient oTcpClient = new TcpClient();
 
             // A port of 0 falls back to the HTTP default of 80.
             i = string2int(txtIPPort.Text);
@@ -389,7 +390,6 @@ namespace WebIO_TM
                 // empty line after it ends the headers.
                 string sMsg = "GET /index.htm HTTP/1.1\r\n";
                 string sMsg2 = "Host: " + txtIP.Text + "\r\n\r\n";
-                TcpClient oTcpClient = new TcpClient();
                 Console.WriteLine("Connecting.....");
 
                 oTcpClient.Connect(txtIP.Text, i);
@@ -421,7 +421,7 @@ namespace WebIO_TM
 
                 oTcpClient.Close();
 
-                string sData = System.Text.Encoding.UTF8.GetString(bytes, 0, 500);
+                string sData = System.Text.Encoding.UTF8.GetString(bytes, 0, bytesRead);
 
                 Log("cmdURLconnect:", "RSP=" + sData, 3);
 
@@ -446,6 +446,7 @@ namespace WebIO_TM
                 // A socket or stream exception returns false without touching the stored address
                 // or the verified flag.
                 Console.WriteLine("Error..... " + ex.StackTrace);
+                oTcpClient.Close();
                 return (false);
             }
           
@@ -498,9 +499,9 @@ namespace WebIO_TM
                 return( false );
             }
 
-            // Skips the 9 characters of "<version>" and takes exactly 14 characters. A tag at
-            // index 30 yields characters 39 to 52.
-            sVersion = sMsg.Substring(iIdx+9, 14);
+            // Skips the 9 characters of "<version>" and takes 14 characters, or fewer where the
+            // message ends first. A tag at index 30 yields characters 39 to 52.
+            sVersion = sMsg.Substring(iIdx+9, Math.Min(14, sMsg.Length - iIdx - 9));
             Log("getWebIOHttpVersion:", "Version=" + sVersion, 2);
             return (true);
         }
@@ -562,7 +563,7 @@ namespace WebIO_TM
                         continue;
 
                     sdata = sLine.Split(charSeparators, 20);
-                    if (sdata.Length == 0) // directive
+                    if (sdata.Length < 2) // directive, or a key without a value
                         continue;
 
                     if (sdata[0].Equals("wip"))
@@ -585,25 +586,30 @@ namespace WebIO_TM
                     }
                     else if (sdata[0].Equals("wipport"))
                     {
-                        g_iIPPort = int.Parse(sdata[1]);
+                        g_iIPPort = string2int(sdata[1]);
                         txtIPPort.Text = g_iIPPort.ToString();
                         Log("  TCP Port=", g_iIPPort.ToString(), 3);
                     }
                     else if (sdata[0].Equals("tracelog"))
                     {
-                        g_iTraceLog = int.Parse(sdata[1]);
+                        g_iTraceLog = string2int(sdata[1]);
                         Log("  TraceLog=", g_iTraceLog.ToString(), 3);
+                    }
+                    else if (sdata[0].Equals("sensorpollinterval"))
+                    {
+                        g_iSensorPollMinutes = string2int(sdata[1]);
+                        Log("  sensorpollinterval=", g_iSensorPollMinutes.ToString(), 3);
                     }
                     else if (sdata[0].Equals("wconnecttype"))
                     {
                         // Overrides the type 1 preset by the constructor, and so selects which
                         // sensor files load next.
-                        g_iConnectType = int.Parse(sdata[1]);
+                        g_iConnectType = string2int(sdata[1]);
                         Log("  wconnecttype=", g_iConnectType.ToString(), 7);
                     }
                     else if (sdata[0].Equals("udpserverport"))
                     {
-                        m_iUDPServerPort = int.Parse(sdata[1]);
+                        m_iUDPServerPort = string2int(sdata[1]);
                         Log("  udpserverport=", m_iUDPServerPort.ToString(), 7);
                     }
                     else if (sdata[0].Equals("udpip"))
@@ -662,9 +668,6 @@ namespace WebIO_TM
             g_sAccountEmailAddr = txtAccountEmailAddr.Text;
             g_sAccountEmailPwd = txtAccountPwd.Text;
             g_sEMailServer = txtAccountEmailServer.Text;
-            // Parsed before the try block, so non-numeric port text throws before any file is
-            // written.
-            g_iEMailPort = int.Parse(txtAccountEmailServerPort.Text);
 
             // encrypt the pwd
             sData = oCrypt.tcrypt(g_sAccountEmailPwd);
@@ -673,6 +676,10 @@ namespace WebIO_TM
             // save account
             try
             {
+                // Parsed inside the try block, so non-numeric port text is reported and no file
+                // is written.
+                g_iEMailPort = int.Parse(txtAccountEmailServerPort.Text);
+
                 // CreateText replaces the whole account file on each save.
                 StreamWriter sw = File.CreateText(m_sFilepath + "\\" + m_sAccountConfFilename);
 
@@ -736,7 +743,7 @@ namespace WebIO_TM
                         continue;
 
                     sdata = sLine.Split(charSeparators, 20);
-                    if (sdata.Length == 0) // directive
+                    if (sdata.Length < 2) // directive, or a key without a value
                         continue;
 
                     if (sdata[0].Equals("AEA"))
@@ -765,7 +772,7 @@ namespace WebIO_TM
                     }
                     else if (sdata[0].Equals("AESP"))
                     {
-                        g_iEMailPort = int.Parse(sdata[1]);
+                        g_iEMailPort = string2int(sdata[1]);
                     }
                     else if (sdata[0].Equals("ASSL"))
                     {
@@ -813,13 +820,11 @@ namespace WebIO_TM
             sBody = "WebIO Temperature Monitor Test Email\n";
             sBody += "sent at: " + sTime + "\n";
 
-            // The message box below appears even when sending is disabled or fails. The outcome
-            // shows only in the event list and the log.
-            SendEmail(sTo, sSubject, sBody);
-
-
-
-            MessageBox.Show("Test Email Sent");
+            // The event list and the log tell why a mail was not sent.
+            if (SendEmail(sTo, sSubject, sBody))
+                MessageBox.Show("Test Email Sent");
+            else
+                MessageBox.Show("Test Email Not Sent");
         }
 
         private bool SendEmail(string sToEmailAddr, string sEmailSubject, string sEmailBody)
@@ -844,37 +849,38 @@ namespace WebIO_TM
             try
             {
                 // The account address is both the sender and the SMTP login name.
-                MailMessage oMailMessage = new MailMessage(g_sAccountEmailAddr, sToEmailAddr, sEmailSubject, sEmailBody);
-                oMailMessage.IsBodyHtml = false;
-
-                NetworkCredential oBasicCredential = new NetworkCredential(g_sAccountEmailAddr, g_sAccountEmailPwd);
-
-                SmtpClient oSMTPClient = new SmtpClient(g_sEMailServer, g_iEMailPort);
-                if( checkBoxMailSSL.Checked )
+                using (MailMessage oMailMessage = new MailMessage(g_sAccountEmailAddr, sToEmailAddr, sEmailSubject, sEmailBody))
+                using (SmtpClient oSMTPClient = new SmtpClient(g_sEMailServer, g_iEMailPort))
                 {
-                    oSMTPClient.EnableSsl = true;
+                    oMailMessage.IsBodyHtml = false;
+
+                    NetworkCredential oBasicCredential = new NetworkCredential(g_sAccountEmailAddr, g_sAccountEmailPwd);
+
+                    if( checkBoxMailSSL.Checked )
+                    {
+                        oSMTPClient.EnableSsl = true;
+                    }
+                    else
+                    {
+                        oSMTPClient.EnableSsl = false;
+                    }
+
+                    oSMTPClient.UseDefaultCredentials = false;
+                    oSMTPClient.Credentials = oBasicCredential;
+                    oSMTPClient.Send(oMailMessage);
                 }
-                else
-                {
-                    oSMTPClient.EnableSsl = false;
-                }
-
-                oSMTPClient.UseDefaultCredentials = false;
-                oSMTPClient.Credentials = oBasicCredential;
-                oSMTPClient.Send(oMailMessage);
-
-
             }
             catch (Exception oError)
             {
                 Log("SendEmail:", "Error: " + oError.Message, 1);
                 DisplayEvent("email", "Error: " + oError.Message);
+                return (false);
             }
 
             Log( "SendEmail", "done", 2 );
             
-            // True means a send was attempted. An SMTP exception is caught above and shown as an
-            // event instead.
+            // True means the mail was sent. An SMTP exception is caught above, shown as an event,
+            // and returns false.
             return (true);
         }
 
@@ -886,7 +892,7 @@ namespace WebIO_TM
             s = sTemp.Trim();
             // A leading minus is stripped and re-applied after parsing, so "- 5.5" becomes -5.5.
             // Unparsable text yields 0.0 and false.
-            if (s.Substring(0, 1).Equals("-"))
+            if (s.StartsWith("-"))
             {
                 bNeg = true;
                 s = s.Substring(1);
@@ -1135,7 +1141,7 @@ namespace WebIO_TM
             {
                 // The row remembers its sensor's slot, so that a save after Up and Down keeps each
                 // sensor's other settings.
-                int n = dataGridView1.Rows.Add(i.ToString(), CSensors.m_oaSensors[i].sID, CSensors.m_oaSensors[i].sName);
+                int n = dataGridView1.Rows.Add(i, CSensors.m_oaSensors[i].sID, CSensors.m_oaSensors[i].sName);
                 dataGridView1.Rows[n].Tag = i;
                 dataGridView2.Rows.Add(i.ToString(), CSensors.m_oaSensors[i].sID, CSensors.m_oaSensors[i].sName,
                     CSensors.m_oaSensors[i].iAutoLowValue, CSensors.m_oaSensors[i].iAutoHighValue);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +60,68 @@ namespace WebIO_TM.Tests
                 Assert.Equal(saKitchen, Lists(f));
             }
             finally { App.Close(f); }
+        }
+
+        const string Sensors = "<sensors>\nID=1\nSID=1\nNAME=Kitchen\nID=2\nSID=2\nNAME=Garage\n</sensors>\n";
+
+        static frmAuto Editor(Form1 f, string sButton)
+        {
+            App.Click(f, sButton);
+            return System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<frmAuto>(Application.OpenForms));
+        }
+
+        [Fact]
+        public void EditingAListKeepsEveryRecordOfALongTable()
+        {
+            string s = "<auto>\nID=1\nTRIG123=3\nORDER=1\nH=C\nU=3\nC=3\nHUC=C33\nMEMO=kitchen\n";
+            for (int k = 1; k <= 41; k++)
+                s += "ID=2\nTRIG123=1\nORDER=" + k + "\nH=A\nU=1\nC=2\nHUC=A12\nMEMO=garage " + k + "\n";
+            Form1 f = App.StartClean("sensorslist.conf", Sensors, "sensorauto.conf", s + "</auto>\n");
+            try
+            {
+                App.Enter(f, "dataGridView2", 0);
+                frmAuto frm = Editor(f, "cmdEditHighList");
+                App.Click(frm, "cmdAdd");
+                App.Click(frm, "cmdOK");
+                Assert.Equal("1|C33 Off|kitchen;2|A10 None|", Lists(f)[2]);
+                string sFile = App.Read("sensorauto.conf");
+                Assert.Equal(41, sFile.Split(new[] { "ID=2" }, System.StringSplitOptions.None).Length - 1);
+                Assert.Contains("MEMO=garage 41", sFile);
+                App.Enter(f, "dataGridView2", 1);
+                Assert.Equal(41, App.Rows(f, "listViewAutoLow").Count);
+            }
+            finally { App.Close(f); }
+        }
+
+        [Fact]
+        public void AFailedSaveIsShownAndTheTableKeepsTheEdit()
+        {
+            Form1 f = App.StartClean("sensorslist.conf", Sensors, "sensorauto.conf", Auto);
+            string sAuto = App.PathOf("sensorauto.conf");
+            try
+            {
+                File.Delete(sAuto);
+                Directory.CreateDirectory(sAuto); // the file cannot be written
+                App.Enter(f, "dataGridView2", 0);
+                frmAuto frm = Editor(f, "cmdEditLowList");
+                App.Click(frm, "cmdRemove");
+                Assert.StartsWith("Error saving Automation to file", Assert.Single(App.Dialogs(() => App.Click(frm, "cmdOK"))));
+                Assert.Equal(new[] { "", "", "1|C33 Off|" }, Lists(f));
+                App.Enter(f, "dataGridView2", 1); // the records after the removed one still show
+                Assert.Equal(new[] { "", "1|D43 Off|fan", "1|E53 Off|pump" }, Lists(f));
+
+                Assert.StartsWith("Error saving Automation to file", Assert.Single(App.Dialogs(() => App.Click(f, "cmdAutoSave"))));
+                Directory.Delete(sAuto);
+                Assert.Empty(App.Dialogs(() => App.Click(f, "cmdAutoSave")));
+                Assert.DoesNotContain("heater", App.Read("sensorauto.conf"));
+                Assert.Contains("MEMO=pump", App.Read("sensorauto.conf"));
+            }
+            finally
+            {
+                if (Directory.Exists(sAuto))
+                    Directory.Delete(sAuto);
+                App.Close(f);
+            }
         }
 
         [Fact]

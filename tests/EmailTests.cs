@@ -60,7 +60,7 @@ namespace WebIO_TM.Tests
                     SetAccount(f, "monitor@example.com", "pwd", "127.0.0.1", "2525", false);
                     App.Get<TextBox>(f, "txtEmailSendTo").Text = "you@example.com";
 
-                    Assert.Equal(new[] { "Test Email Sent" }, App.Dialogs(() => App.Click(f, "cmdTestEmail")));
+                    Assert.Equal(new[] { "Test Email Not Sent" }, App.Dialogs(() => App.Click(f, "cmdTestEmail")));
                     Assert.Contains(App.Rows(f, "listViewEvents"), s => s.EndsWith("|email|Notification Disabled"));
 
                     App.Click(f, "checkNotifyOn");
