@@ -19,6 +19,8 @@ namespace WebIO_TM.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
+        public const string TwoSensors = "<sensors>\nID=1\nSID=1\nNAME=Kitchen\nID=2\nSID=2\nNAME=Garage\n</sensors>\n";
+
         public static string PathOf(string sName)
         {
             return Path.Combine(Application.StartupPath, sName);

@@ -18,6 +18,12 @@ namespace WebIO_TM.Tests
             return new[] { string.Join(";", App.Rows(f, "listViewAutoLow")), string.Join(";", App.Rows(f, "listViewAutoRange")), string.Join(";", App.Rows(f, "listViewAutoHigh")) };
         }
 
+        static frmAuto Editor(Form1 f, string sButton)
+        {
+            App.Click(f, sButton);
+            return System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<frmAuto>(Application.OpenForms));
+        }
+
         [Fact]
         public void EachSensorShowsItsOwnListsAndAnAddedCommandIsSavedForItAlone()
         {
@@ -34,8 +40,7 @@ namespace WebIO_TM.Tests
                 Assert.Equal(new[] { "", "1|D43 Off|fan", "1|E53 Off|pump" }, Lists(f));
                 Assert.False(App.Get<CheckBox>(f, "checkBoxAEnableHigh").Checked);
 
-                App.Click(f, "cmdEditHighList");
-                frmAuto frm = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<frmAuto>(Application.OpenForms));
+                frmAuto frm = Editor(f, "cmdEditHighList");
                 DataGridView oGrid = App.Get<DataGridView>(frm, "dataGridViewAuto");
                 App.Click(frm, "cmdAdd");
                 oGrid.CurrentCell = oGrid.Rows[1].Cells[0];
@@ -62,21 +67,13 @@ namespace WebIO_TM.Tests
             finally { App.Close(f); }
         }
 
-        const string Sensors = "<sensors>\nID=1\nSID=1\nNAME=Kitchen\nID=2\nSID=2\nNAME=Garage\n</sensors>\n";
-
-        static frmAuto Editor(Form1 f, string sButton)
-        {
-            App.Click(f, sButton);
-            return System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<frmAuto>(Application.OpenForms));
-        }
-
         [Fact]
         public void EditingAListKeepsEveryRecordOfALongTable()
         {
             string s = "<auto>\nID=1\nTRIG123=3\nORDER=1\nH=C\nU=3\nC=3\nHUC=C33\nMEMO=kitchen\n";
             for (int k = 1; k <= 41; k++)
                 s += "ID=2\nTRIG123=1\nORDER=" + k + "\nH=A\nU=1\nC=2\nHUC=A12\nMEMO=garage " + k + "\n";
-            Form1 f = App.StartClean("sensorslist.conf", Sensors, "sensorauto.conf", s + "</auto>\n");
+            Form1 f = App.StartClean("sensorslist.conf", App.TwoSensors, "sensorauto.conf", s + "</auto>\n");
             try
             {
                 App.Enter(f, "dataGridView2", 0);
@@ -96,7 +93,7 @@ namespace WebIO_TM.Tests
         [Fact]
         public void AFailedSaveIsShownAndTheTableKeepsTheEdit()
         {
-            Form1 f = App.StartClean("sensorslist.conf", Sensors, "sensorauto.conf", Auto);
+            Form1 f = App.StartClean("sensorslist.conf", App.TwoSensors, "sensorauto.conf", Auto);
             string sAuto = App.PathOf("sensorauto.conf");
             try
             {
@@ -127,7 +124,7 @@ namespace WebIO_TM.Tests
         [Fact]
         public void AutoValuesAndEnableFlagsAreSaved()
         {
-            Form1 f = App.StartClean("sensorslist.conf", "<sensors>\nID=1\nSID=1\nNAME=Kitchen\nID=2\nSID=2\nNAME=Garage\n</sensors>\n");
+            Form1 f = App.StartClean("sensorslist.conf", App.TwoSensors);
             try
             {
                 App.Enter(f, "dataGridView2", 1);

@@ -7,12 +7,10 @@ namespace WebIO_TM.Tests
 {
     public class ReadingsTests
     {
-        const string TwoSensors = "<sensors>\nID=1\nSID=1\nNAME=Kitchen\nID=2\nSID=2\nNAME=Garage\n</sensors>\n";
-
         [Fact]
         public void ReadingsOfListedSensorsAreShownAndLoggedAnUnknownIDIsAnEventOnly()
         {
-            Form1 f = App.StartClean("sensorslist.conf", TwoSensors);
+            Form1 f = App.StartClean("sensorslist.conf", App.TwoSensors);
             try
             {
                 using (Proc oStub = Proc.WebIO("--ip 127.0.0.8 --port 8090 --ids 1,2,99 --interval 0.2"))
@@ -46,7 +44,7 @@ namespace WebIO_TM.Tests
         [Fact]
         public void OneGraphAtATimeOpensWithTheReadingsOfTheListedSensors()
         {
-            Form1 f = App.StartClean("sensorslist.conf", TwoSensors);
+            Form1 f = App.StartClean("sensorslist.conf", App.TwoSensors);
             try
             {
                 using (Proc oStub = Proc.WebIO("--ip 127.0.0.8 --port 8090 --ids 1,2 --interval 0.2"))
