@@ -21,7 +21,7 @@ namespace WebIO_TM
 	{
 	    for (Int32 i=0; i<=DPLength; i++)
 	    {
-                Temperature[i] = (Double)999;
+                Temperature[i] = 999.0;
 		Tick[i] = 0; // start at all zeros
                 DataReading[i] = false; // declare the 999 reading to be invalid so that it is
                                 // not included in the min max scaling.

@@ -42,8 +42,7 @@ namespace WebIO_TM
 
 		private void ErrorLog(String s)
 		{
-			DateTime dt = new DateTime();
-			dt = DateTime.Now;
+			DateTime dt = DateTime.Now;
 			String strDate = dt.ToShortDateString() + " " + dt.ToLongTimeString();
 
 			try

@@ -11,15 +11,12 @@ namespace WebIO_TM
         Int32 ic = 0; // first character key code
         Int32 ic2 = 0; // second character key code
 
-        char[] upos = new char[100];
-
         String sKeyUse = "";
         char cEvn = ' ';
         Int32 iEvn = 0;
         Int32 icc = 0;  // progressive for feedback calc
         Int32 messageLen = 0;
         Int32 keyLen = 0;
-        Int32 iTotalHops=0;
 
         Random r = new Random();
         ic = r.Next(0, 58) + 65; // random starting offset at 65 dec = A 
@@ -50,8 +47,6 @@ namespace WebIO_TM
 
             sRetStr += ((char)iChar).ToString(); // last run
             icc = iChar % 24;
-
-            iTotalHops = (iTotalHops + iChar) % 1024;
 
         } // for
 

@@ -158,8 +158,7 @@ namespace WebIO_TM {
 
       Log("cmdTestEmail", "start", 2);
 
-      DateTime dt = new DateTime();
-      dt = DateTime.Now;
+      DateTime dt = DateTime.Now;
       string sDateTime = dt.ToShortDateString() + " " + dt.ToLongTimeString();
 
       sTo = txtEmailSendTo.Text;

@@ -271,8 +271,7 @@ namespace WebIO_TM
             // appending to the one just moved.
             s_oLog.SetLogFilename(m_sFilepath + "\\" + "WebIOtm.log");
             Log("", "================ " + m_sAppName + " Start ================", 2);
-            System.DateTime Time = new DateTime ( );
-            Time = System.DateTime.Now;
+            DateTime Time = DateTime.Now;
             Log("", "Date: \t" + Time.ToShortDateString() + " " + Time.ToLongTimeString(), 2);
             Log("", "App Version: \t" + m_sAppVersion, 2);
             Log("", "App Path: \t" + m_sFilepath, 2);
@@ -331,8 +330,7 @@ namespace WebIO_TM
 
         private void DisplayEvent(string sType, string sMsg)
         {
-            DateTime Time = new DateTime();
-            Time = System.DateTime.Now;
+            DateTime Time = DateTime.Now;
             string sTime = Time.ToShortDateString() + " " + Time.ToLongTimeString();
 
             ListViewItem oLog = listViewEvents.Items.Insert(0, sTime);
@@ -545,7 +543,6 @@ namespace WebIO_TM
         private void LoadAppConfig()
         {
             string sLine = String.Empty;
-            string sData = String.Empty;
             string[] sdata;
             char[] charSeparators = new char[] { ',', '=' };
 
@@ -709,7 +706,6 @@ namespace WebIO_TM
         private void LoadAccountConf()
         {
             string sLine = String.Empty;
-            string sData = String.Empty;
             string[] sdata;
             char[] charSeparators = new char[] { ',', '=' };
 
@@ -810,8 +806,7 @@ namespace WebIO_TM
 
             Log("cmdTestEmail", "start", 2);
 
-            DateTime Time = new DateTime();
-            Time = System.DateTime.Now;
+            DateTime Time = DateTime.Now;
             string sTime = Time.ToShortDateString() + " " + Time.ToLongTimeString();
 
 
