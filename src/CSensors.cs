@@ -238,7 +238,7 @@ namespace WebIO_TM
         public static String CmdNum2Name(String sCmdNumber)
         {
             int i = 0;
-            String sCmde = "";
+            String sCmdName = "";
                 try
                 {
                     i = Int32.Parse(sCmdNumber);
@@ -248,37 +248,37 @@ namespace WebIO_TM
                 switch (i)
                 {
                     case 0:
-                        sCmde = "None";
+                        sCmdName = "None";
                         break;
                     case 1:
-                        sCmde = "All Units Off";
+                        sCmdName = "All Units Off";
                         break;
                     case 2:
-                        sCmde = "On";
+                        sCmdName = "On";
                         break;
                     case 3:
-                        sCmde = "Off";
+                        sCmdName = "Off";
                         break;
                     case 4:
-                        sCmde = "Bright Up";
+                        sCmdName = "Bright Up";
                         break;
                     case 5:
-                        sCmde = "Dim Down";
+                        sCmdName = "Dim Down";
                         break;
                     case 6:
-                        sCmde = "All Lights On";
+                        sCmdName = "All Lights On";
                         break;
                     case 7:
-                        sCmde = "All Lights Off";
+                        sCmdName = "All Lights Off";
                         break;
                     case 15:
-                        sCmde = "Query";
+                        sCmdName = "Query";
                         break;
                     case 21:
-                        sCmde = "On-Wait-Off";
+                        sCmdName = "On-Wait-Off";
                         break;
                     case 22:
-                        sCmde = "Off-Wait-On";
+                        sCmdName = "Off-Wait-On";
                         break;
                     case 8: break;
                     case 9: break;
@@ -290,7 +290,7 @@ namespace WebIO_TM
                     default:
                         break;
                 } // switch
-            return sCmde;
+            return sCmdName;
         } // CmdNum2Name
 
   // ------STRtoBool---------------

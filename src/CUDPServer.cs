@@ -93,5 +93,5 @@ namespace WebIO_TM
             }
         } // UDPServer
 
-    } // UDPServer
+    } // CUDPServer
 }

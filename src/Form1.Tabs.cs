@@ -243,31 +243,31 @@ namespace WebIO_TM {
     /// The checks are independent ifs, not else-if, so a reading updates every slot whose ID
     /// matches. Unused slots hold ID 0, so a reading with ID 0 lands in all of them.
     /// </summary>
-    private void GraphUpdate(int iID, double dF)
+    private void GraphUpdate(int iID, double dC)
     {
       if (iID == CApp.Temp1ID)
       {
-        CApp.Temp1 = dF;
+        CApp.Temp1 = dC;
       }
 
       if (iID == CApp.Temp2ID)
       {
-        CApp.Temp2 = dF;
+        CApp.Temp2 = dC;
       }
 
       if (iID == CApp.Temp3ID)
       {
-        CApp.Temp3 = dF;
+        CApp.Temp3 = dC;
       }
 
       if (iID == CApp.Temp4ID)
       {
-        CApp.Temp4 = dF;
+        CApp.Temp4 = dC;
       }
 
       if (iID == CApp.Temp5ID)
       {
-        CApp.Temp5 = dF;
+        CApp.Temp5 = dC;
       }
     } 
 
@@ -549,7 +549,7 @@ namespace WebIO_TM {
     {
       string sURL = "";
       string sBody = "";
-      CNetTools m_cNet = new CNetTools();
+      CNetTools oNet = new CNetTools();
 
       Log("cmdSendExpLabels:", "start", 2);
 
@@ -592,14 +592,14 @@ namespace WebIO_TM {
         Log("cmdSendRFLabels:", "URL=" + sURL, 3);
         // The message tells whether the request went through; only the level-3 log shows the
         // response or the error.
-        if (m_cNet.HTTPRequest(sURL) == true)
+        if (oNet.HTTPRequest(sURL) == true)
         {
-          sBody = m_cNet.sResponse;
+          sBody = oNet.sResponse;
           MessageBox.Show("Exp Labels Sent");
         }
         else
         {
-          sBody = m_cNet.sError;
+          sBody = oNet.sError;
           MessageBox.Show("Exp Labels Send Failed");
         }
         Log("cmdSendExpLabels:", "HTTP RSP=" + sBody, 3);
@@ -627,7 +627,7 @@ namespace WebIO_TM {
     /// </summary>
     private void cmdSetupUDP_Click(object sender, EventArgs e)
     {
-      CNetTools m_cNet = new CNetTools();
+      CNetTools oNet = new CNetTools();
 
       SaveAppConfig();
       if (PreConnectToWebIO())
@@ -635,7 +635,7 @@ namespace WebIO_TM {
         string sURL = "HTTP://" + g_sWebIOIPaddr + "/udp.spi?udpip=" + txtUDPIP.Text +
             "&udpport=" + txtUDPPort.Text + "&udpmac=" + txtUDPMAC.Text;
         Log("cmdSetupUDP:", "URL=" + sURL, 3);
-        if (m_cNet.HTTPRequest(sURL) == true)
+        if (oNet.HTTPRequest(sURL) == true)
         {
           MessageBox.Show("UDP Setup Sent");
         }
@@ -643,7 +643,7 @@ namespace WebIO_TM {
         {
           MessageBox.Show("UDP Setup Send Failed");
         }
-        Log("cmdSetupUDP:", "HTTP RSP=" + m_cNet.sResponse + m_cNet.sError, 3);
+        Log("cmdSetupUDP:", "HTTP RSP=" + oNet.sResponse + oNet.sError, 3);
       }
     }
 

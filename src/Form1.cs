@@ -56,7 +56,7 @@ namespace WebIO_TM
         public string m_sUnitCode = "";
         #endregion
 
-        CLogger s_oLog = new CLogger();
+        CLogger m_oLog = new CLogger();
         CLogger m_oSensorLog = new CLogger();
 
         #region Form1 Controls
@@ -269,7 +269,7 @@ namespace WebIO_TM
 
             // Must come after the rotation, so the new log starts in a fresh file instead of
             // appending to the one just moved.
-            s_oLog.SetLogFilename(m_sFilepath + "\\" + "WebIOtm.log");
+            m_oLog.SetLogFilename(m_sFilepath + "\\" + "WebIOtm.log");
             Log("", "================ " + m_sAppName + " Start ================", 2);
             DateTime Time = DateTime.Now;
             Log("", "Date: \t" + Time.ToShortDateString() + " " + Time.ToLongTimeString(), 2);
@@ -320,7 +320,7 @@ namespace WebIO_TM
             // (UDP and passcode settings) need a higher setting.
             if (iTrace <= g_iTraceLog)
             {
-                s_oLog.Log(sFrom + sType + sMsg);
+                m_oLog.Log(sFrom + sType + sMsg);
             }
         }
 
