@@ -260,7 +260,7 @@ namespace WebIO_TM
                 // becomes the backup. File.Delete does not throw for a missing file, but Move
                 // does, so a first run only reports an error to the console.
                 File.Delete(m_sFilepath + "\\" + "WebIOtm_1.log");
-                File.Move(m_sFilepath + "\\" + "WebIOtm.log", Application.StartupPath + "\\" + "WebIOtm_1.log");
+                File.Move(m_sFilepath + "\\" + "WebIOtm.log", m_sFilepath + "\\" + "WebIOtm_1.log");
             }
             catch (Exception e)
             {
